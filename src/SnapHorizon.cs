@@ -1,0 +1,2 @@
+// Where GUI_Base anchors an element across the screen.
+public enum SnapHorizon { Left, Right, Center }
