@@ -39,6 +39,11 @@ namespace UnityEngine
 			get { return (float)Math.Sqrt(x * x + y * y + z * z); }
 		}
 
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
 		public static Vector3 operator *(Vector3 v, float d)
 		{
 			return new Vector3(v.x * d, v.y * d, v.z * d);
