@@ -32,4 +32,43 @@ public class GenerateCodeTests
 
 		Assert.Equal("", Host.Run(gui, "Update"));
 	}
+
+	[Fact]
+	public void EachOtherKindGeneratesItsCall()
+	{
+		GameObject gui = new GameObject("gui");
+		gui.AddComponent<GUI_Box>().content = new GUIContent("Menu");
+		gui.AddComponent<GUI_Image>().alpha = 0.5f;
+		gui.AddComponent<GUI_PasswordField>().ItemMaxChar = 8;
+		GUI_SelectionGrid grid = gui.AddComponent<GUI_SelectionGrid>();
+		grid.elementsInRow = 2;
+		grid.content = new[] { new GUIContent("A"), new GUIContent("B") };
+		gui.AddComponent<GUI_TextArea>();
+		gui.AddComponent<GUI_ToolBar>().content = new[] { new GUIContent("C"), new GUIContent("D") };
+		gui.AddComponent<CollectGuiInfo>();
+		ShowGuiInfo show = gui.AddComponent<ShowGuiInfo>();
+		Host.Run(gui, "Update");
+
+		Assert.Contains("public var item0 : GUIContent = GUIContent(\"Menu\");\n", show.data);
+		Assert.Contains("\tGUI.Box(Rect(0, 0, 100, 50), item0);\n", show.data);
+		Assert.Contains("\tGUI.DrawTexture(Rect(0, 0, 100, 50), item1, ScaleMode.StretchToFill, true, 0.5);\n", show.data);
+		Assert.Contains("\titem2 = GUI.PasswordField(Rect(0, 0, 100, 50), item2, \"*\"[0], 8);\n", show.data);
+		Assert.Contains("public var item3 : GUIContent[] = [GUIContent(\"A\"),GUIContent(\"B\")];\n", show.data);
+		Assert.Contains("\titem3selectedIndex = GUI.SelectionGrid(Rect(0, 0, 100, 50), item3selectedIndex, item3, 2);\n", show.data);
+		Assert.Contains("\titem4 = GUI.TextArea(Rect(0, 0, 100, 50), item4);\n", show.data);
+		Assert.Contains("\titem5selectedIndex = GUI.Toolbar(Rect(0, 0, 100, 50), item5selectedIndex, item5);\n\tif(GUI.changed){", show.data);
+	}
+
+	[Fact]
+	public void AWindowBeforeTheLastIsFilledEndsItsFill()
+	{
+		GameObject gui = new GameObject("gui");
+		gui.AddComponent<GUI_Window>().objects = 2;
+		gui.AddComponent<GUI_Window>().objects = 1;
+		gui.AddComponent<GUI_Label>();
+		gui.AddComponent<CollectGuiInfo>();
+		ShowGuiInfo show = gui.AddComponent<ShowGuiInfo>();
+		Assert.StartsWith("Window contain window, terminate fill previous window\n", Host.Run(gui, "Update"));
+		Assert.Contains("\t\tcase 1:\n\t\tcase 2:\n\t\t\tGUI.Label(Rect(0, 0, 100, 50), item0);\n\t\t\tbreak;\n", show.data);
+	}
 }
