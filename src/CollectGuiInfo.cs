@@ -103,11 +103,11 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables += "public var item" + this.variablecount + " : Texture;\n";
                 if (this.winitems == 0)
                 {
-                    guiString = "\tGUI.DrawTexture(" + guistring + ", item" + this.variablecount++ + ", ScaleMode.StretchToFill, true, " + UnityRuntimeServices.GetProperty(component, "alpha") + ");\n";
+                    guiString = "\tGUI.color = Color(1, 1, 1, " + UnityRuntimeServices.GetProperty(component, "alpha") + ");\n\tGUI.DrawTexture(" + guistring + ", item" + this.variablecount++ + ", ScaleMode.StretchToFill, true);\n\tGUI.color = Color.white;\n";
                 }
                 else
                 {
-                    this.fillwindata += "\t\t\tGUI.DrawTexture(" + guistring + ", item" + this.variablecount++ + ", ScaleMode.StretchToFill, true, " + UnityRuntimeServices.GetProperty(component, "alpha") + ");\n";
+                    this.fillwindata += "\t\t\tGUI.color = Color(1, 1, 1, " + UnityRuntimeServices.GetProperty(component, "alpha") + ");\n\t\t\tGUI.DrawTexture(" + guistring + ", item" + this.variablecount++ + ", ScaleMode.StretchToFill, true);\n\t\t\tGUI.color = Color.white;\n";
                     if (--this.winitems == 0)
                     {
                         this.fillwindata += "\t\t\tbreak;\n";

@@ -46,6 +46,8 @@ namespace UnityEngine
 	public static class GUI
 	{
 		public static GUISkin skin;
+		// Tints what is drawn; its alpha makes it transparent.
+		public static Color color = Color.white;
 		// Turns true when a control's value changes; the host clears it before a pass.
 		public static bool changed;
 
@@ -67,9 +69,10 @@ namespace UnityEngine
 			return Clicked(position);
 		}
 
-		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend, float alpha)
+		// imageAspect is the ratio the scale mode keeps; StretchToFill keeps none.
+		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend, float imageAspect = 0)
 		{
-			Draw("DrawTexture", position, scaleMode + " " + alpha);
+			Draw("DrawTexture", position, scaleMode + " " + color.a);
 		}
 
 		public static bool Toggle(Rect position, bool value, GUIContent content)

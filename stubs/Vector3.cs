@@ -1,4 +1,4 @@
-// Stand-in for the engine's maths types (namespace UnityEngine): vectors, rotations and rects, with
+// Stand-in for the engine's maths types (namespace UnityEngine): vectors, rotations, rects and colours, with
 // only the members that src/ and the host call.
 using System;
 
@@ -128,6 +128,23 @@ namespace UnityEngine
 		public override string ToString()
 		{
 			return $"({x}, {y}, {width}, {height})";
+		}
+	}
+
+	public struct Color
+	{
+		public static readonly Color white = new Color(1, 1, 1, 1);
+		public float r;
+		public float g;
+		public float b;
+		public float a;
+
+		public Color(float r, float g, float b, float a)
+		{
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = a;
 		}
 	}
 }

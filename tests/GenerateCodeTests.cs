@@ -51,7 +51,7 @@ public class GenerateCodeTests
 
 		Assert.Contains("public var item0 : GUIContent = GUIContent(\"Menu\");\n", show.data);
 		Assert.Contains("\tGUI.Box(Rect(0, 0, 100, 50), item0);\n", show.data);
-		Assert.Contains("\tGUI.DrawTexture(Rect(0, 0, 100, 50), item1, ScaleMode.StretchToFill, true, 0.5);\n", show.data);
+		Assert.Contains("\tGUI.color = Color(1, 1, 1, 0.5);\n\tGUI.DrawTexture(Rect(0, 0, 100, 50), item1, ScaleMode.StretchToFill, true);\n\tGUI.color = Color.white;\n", show.data);
 		Assert.Contains("\titem2 = GUI.PasswordField(Rect(0, 0, 100, 50), item2, \"*\"[0], 8);\n", show.data);
 		Assert.Contains("public var item3 : GUIContent[] = [GUIContent(\"A\"),GUIContent(\"B\")];\n", show.data);
 		Assert.Contains("\titem3selectedIndex = GUI.SelectionGrid(Rect(0, 0, 100, 50), item3selectedIndex, item3, 2);\n", show.data);

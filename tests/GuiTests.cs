@@ -44,6 +44,7 @@ public class GuiTests
 	{
 		gui.AddComponent<GUI_Image>().alpha = 0.5f;
 		Assert.Equal("DrawTexture (0, 0, 100, 50) StretchToFill 0.5\n", Pass());
+		Assert.Equal(1, GUI.color.a);
 	}
 
 	[Fact]
