@@ -46,6 +46,7 @@ public class CollectGuiInfo : MonoBehaviour
         this.variablecount = 0;
         this.awakedata = string.Empty;
         this.fillwindata = string.Empty;
+        this.winitems = 0;
     }
 
     public virtual void Awake()
@@ -68,7 +69,7 @@ public class CollectGuiInfo : MonoBehaviour
             Type componentType = component.GetType();
             if (componentType == typeof(GUI_Box))
             {
-                this.variables += "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text") + "\");\n";
+                this.variables += "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text")) + "\");\n";
                 if (this.winitems == 0)
                 {
                     guiString = "\tGUI.Box(" + guistring + ", item" + this.variablecount++ + ");\n";
@@ -84,7 +85,7 @@ public class CollectGuiInfo : MonoBehaviour
             }
             else if (componentType == typeof(GUI_Button))
             {
-                this.variables += "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text") + "\");\n";
+                this.variables += "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text")) + "\");\n";
                 if (this.winitems == 0)
                 {
                     guiString = "\tif(GUI.Button(" + guistring + ", item" + this.variablecount++ + "))" + BlockOfCode;
@@ -116,7 +117,7 @@ public class CollectGuiInfo : MonoBehaviour
             }
             else if (componentType == typeof(GUI_Label))
             {
-                this.variables += "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text") + "\");\n";
+                this.variables += "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text")) + "\");\n";
                 if (this.winitems == 0)
                 {
                     guiString = "\tGUI.Label(" + guistring + ", item" + this.variablecount++ + ");\n";
@@ -151,10 +152,10 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables += "private var item" + this.variablecount + "selectedIndex = 0;\n" + "public var item" + this.variablecount + " : GUIContent[] = [";
                 foreach (object entry in (IEnumerable)UnityRuntimeServices.GetProperty(component, "content"))
                 {
-                    this.variables += "GUIContent(\"" + UnityRuntimeServices.GetProperty(entry, "text") + "\"),";
+                    this.variables += "GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(entry, "text")) + "\"),";
                 }
 
-                this.variables = this.variables.Substring(0, this.variables.Length - 1) + "];\n";
+                this.variables = this.variables.TrimEnd(',') + "];\n";
                 if (this.winitems == 0)
                 {
                     guiString = "\titem" + this.variablecount + "selectedIndex = GUI.SelectionGrid(" + guistring + ", item" + this.variablecount + "selectedIndex, item" + this.variablecount++ + ", " + UnityRuntimeServices.GetProperty(component, "elementsInRow") + ");\n";
@@ -202,7 +203,7 @@ public class CollectGuiInfo : MonoBehaviour
             }
             else if (componentType == typeof(GUI_Toggle))
             {
-                this.variables += "private var item" + this.variablecount + "value = " + UnityRuntimeServices.GetProperty(component, "value").ToString().ToLower() + ";\n" + "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text") + "\");\n";
+                this.variables += "private var item" + this.variablecount + "value = " + UnityRuntimeServices.GetProperty(component, "value").ToString().ToLower() + ";\n" + "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text")) + "\");\n";
                 if (this.winitems == 0)
                 {
                     guiString = "\titem" + this.variablecount + "value = GUI.Toggle(" + guistring + ", item" + this.variablecount + "value, item" + this.variablecount++ + ");\n";
@@ -221,10 +222,10 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables += "private var item" + this.variablecount + "selectedIndex = 0;\n" + "public var item" + this.variablecount + " : GUIContent[] = [";
                 foreach (object entry in (IEnumerable)UnityRuntimeServices.GetProperty(component, "content"))
                 {
-                    this.variables += "GUIContent(\"" + UnityRuntimeServices.GetProperty(entry, "text") + "\"),";
+                    this.variables += "GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(entry, "text")) + "\"),";
                 }
 
-                this.variables = this.variables.Substring(0, this.variables.Length - 1) + "];\n";
+                this.variables = this.variables.TrimEnd(',') + "];\n";
                 if (this.winitems == 0)
                 {
                     guiString = "\titem" + this.variablecount + "selectedIndex = GUI.Toolbar(" + guistring + ", item" + this.variablecount + "selectedIndex, item" + this.variablecount++ + ");\n" + "\tif(GUI.changed)" + BlockOfCode;
@@ -243,11 +244,12 @@ public class CollectGuiInfo : MonoBehaviour
                 if (this.winitems > 0)
                 {
                     Debug.Log("Window contain window, terminate fill previous window");
+                    this.fillwindata += "\t\t\tbreak;\n";
                 }
 
                 this.winitems = Convert.ToInt32(UnityRuntimeServices.GetProperty(component, "objects"));
                 object winID = UnityRuntimeServices.GetProperty(component, "windowId");
-                this.variables += "private var win" + winID + "Rect : Rect;\n" + "public var win" + winID + " : GUIContent = GUIContent(\"" + UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text") + "\");\n";
+                this.variables += "private var win" + winID + "Rect : Rect;\n" + "public var win" + winID + " : GUIContent = GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text")) + "\");\n";
                 guiString = "\twin" + winID + "Rect = GUI.Window(" + winID + ", win" + winID + "Rect, fillWindow, win" + winID + ");\n";
                 this.awakedata += "\twin" + winID + "Rect = " + guistring + ";\n";
                 this.fillwindata += "\t\tcase " + winID + ":\n";
@@ -280,7 +282,7 @@ public class CollectGuiInfo : MonoBehaviour
         }
         else if (sh == SnapHorizon.Right)
         {
-            RectString = RectString + (Width + (X - W));
+            RectString = RectString + (Width + (X - W).ToString("+0;-0"));
         }
         else if (sh == SnapHorizon.Center)
         {
@@ -294,7 +296,7 @@ public class CollectGuiInfo : MonoBehaviour
         }
         else if (sv == SnapVertical.Bottom)
         {
-            RectString = RectString + (Height + (Y - H));
+            RectString = RectString + (Height + (Y - H).ToString("+0;-0"));
         }
         else if (sv == SnapVertical.Middle)
         {
@@ -303,6 +305,12 @@ public class CollectGuiInfo : MonoBehaviour
 
         RectString = RectString + (", " + W + ", " + H + ")");
         return RectString;
+    }
+
+    // The text as it stands inside a string literal of the generated code.
+    public virtual string getTextString(object text)
+    {
+        return ("" + text).Replace("\\", "\\\\").Replace("\"", "\\\"");
     }
 
     public virtual void Main()

@@ -69,6 +69,6 @@ public class GenerateCodeTests
 		gui.AddComponent<CollectGuiInfo>();
 		ShowGuiInfo show = gui.AddComponent<ShowGuiInfo>();
 		Assert.StartsWith("Window contain window, terminate fill previous window\n", Host.Run(gui, "Update"));
-		Assert.Contains("\t\tcase 1:\n\t\tcase 2:\n\t\t\tGUI.Label(Rect(0, 0, 100, 50), item0);\n\t\t\tbreak;\n", show.data);
+		Assert.Contains("\t\tcase 1:\n\t\t\tbreak;\n\t\tcase 2:\n\t\t\tGUI.Label(Rect(0, 0, 100, 50), item0);\n\t\t\tbreak;\n", show.data);
 	}
 }
