@@ -56,27 +56,24 @@ public class CollectGuiInfo : MonoBehaviour
 
     public virtual void Update()
     {
-        Component[] components;
-        string guistring;
-        components = GetComponents(typeof(GUI_Base));
-        guistring = null;
+        Component[] components = GetComponents(typeof(GUI_Base));
         string guiString = string.Empty;
         string BlockOfCode = "{\n\t//Implement Code Here\n\t}\n";
         string BlockOfCodeWin = "{\n\t\t\t//Implement Code Here\n\t\t\t}\n";
         foreach (Component component in components)
         {
-            guistring = getRectString((SnapHorizon)UnityRuntimeServices.GetProperty(component, "snapHorizon"), (SnapVertical)UnityRuntimeServices.GetProperty(component, "snapVertical"), (Rect)UnityRuntimeServices.GetProperty(component, "ItemRect"));
+            string rectString = getRectString((SnapHorizon)UnityRuntimeServices.GetProperty(component, "snapHorizon"), (SnapVertical)UnityRuntimeServices.GetProperty(component, "snapVertical"), (Rect)UnityRuntimeServices.GetProperty(component, "ItemRect"));
             Type componentType = component.GetType();
             if (componentType == typeof(GUI_Box))
             {
                 this.variables += "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text")) + "\");\n";
                 if (this.winitems == 0)
                 {
-                    guiString = "\tGUI.Box(" + guistring + ", item" + this.variablecount++ + ");\n";
+                    guiString = "\tGUI.Box(" + rectString + ", item" + this.variablecount++ + ");\n";
                 }
                 else
                 {
-                    this.fillwindata += "\t\t\tGUI.Box(" + guistring + ", item" + this.variablecount++ + ");\n";
+                    this.fillwindata += "\t\t\tGUI.Box(" + rectString + ", item" + this.variablecount++ + ");\n";
                     if (--this.winitems == 0)
                     {
                         this.fillwindata += "\t\t\tbreak;\n";
@@ -88,11 +85,11 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables += "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text")) + "\");\n";
                 if (this.winitems == 0)
                 {
-                    guiString = "\tif(GUI.Button(" + guistring + ", item" + this.variablecount++ + "))" + BlockOfCode;
+                    guiString = "\tif(GUI.Button(" + rectString + ", item" + this.variablecount++ + "))" + BlockOfCode;
                 }
                 else
                 {
-                    this.fillwindata += "\t\t\tif(GUI.Button(" + guistring + ", item" + this.variablecount++ + "))" + BlockOfCodeWin;
+                    this.fillwindata += "\t\t\tif(GUI.Button(" + rectString + ", item" + this.variablecount++ + "))" + BlockOfCodeWin;
                     if (--this.winitems == 0)
                     {
                         this.fillwindata += "\t\t\tbreak;\n";
@@ -104,11 +101,11 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables += "public var item" + this.variablecount + " : Texture;\n";
                 if (this.winitems == 0)
                 {
-                    guiString = "\tGUI.color = Color(1, 1, 1, " + UnityRuntimeServices.GetProperty(component, "alpha") + ");\n\tGUI.DrawTexture(" + guistring + ", item" + this.variablecount++ + ", ScaleMode.StretchToFill, true);\n\tGUI.color = Color.white;\n";
+                    guiString = "\tGUI.color = Color(1, 1, 1, " + UnityRuntimeServices.GetProperty(component, "alpha") + ");\n\tGUI.DrawTexture(" + rectString + ", item" + this.variablecount++ + ", ScaleMode.StretchToFill, true);\n\tGUI.color = Color.white;\n";
                 }
                 else
                 {
-                    this.fillwindata += "\t\t\tGUI.color = Color(1, 1, 1, " + UnityRuntimeServices.GetProperty(component, "alpha") + ");\n\t\t\tGUI.DrawTexture(" + guistring + ", item" + this.variablecount++ + ", ScaleMode.StretchToFill, true);\n\t\t\tGUI.color = Color.white;\n";
+                    this.fillwindata += "\t\t\tGUI.color = Color(1, 1, 1, " + UnityRuntimeServices.GetProperty(component, "alpha") + ");\n\t\t\tGUI.DrawTexture(" + rectString + ", item" + this.variablecount++ + ", ScaleMode.StretchToFill, true);\n\t\t\tGUI.color = Color.white;\n";
                     if (--this.winitems == 0)
                     {
                         this.fillwindata += "\t\t\tbreak;\n";
@@ -120,11 +117,11 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables += "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text")) + "\");\n";
                 if (this.winitems == 0)
                 {
-                    guiString = "\tGUI.Label(" + guistring + ", item" + this.variablecount++ + ");\n";
+                    guiString = "\tGUI.Label(" + rectString + ", item" + this.variablecount++ + ");\n";
                 }
                 else
                 {
-                    this.fillwindata += "\t\t\tGUI.Label(" + guistring + ", item" + this.variablecount++ + ");\n";
+                    this.fillwindata += "\t\t\tGUI.Label(" + rectString + ", item" + this.variablecount++ + ");\n";
                     if (--this.winitems == 0)
                     {
                         this.fillwindata += "\t\t\tbreak;\n";
@@ -136,11 +133,11 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables += "public var item" + this.variablecount + " : String = \"\";\n";
                 if (this.winitems == 0)
                 {
-                    guiString = "\titem" + this.variablecount + " = GUI.PasswordField(" + guistring + ", item" + this.variablecount++ + ", \"*\"[0], " + UnityRuntimeServices.GetProperty(component, "ItemMaxChar") + ");\n";
+                    guiString = "\titem" + this.variablecount + " = GUI.PasswordField(" + rectString + ", item" + this.variablecount++ + ", \"*\"[0], " + UnityRuntimeServices.GetProperty(component, "ItemMaxChar") + ");\n";
                 }
                 else
                 {
-                    this.fillwindata += "\t\t\titem" + this.variablecount + " = GUI.PasswordField(" + guistring + ", item" + this.variablecount++ + ", \"*\"[0], " + UnityRuntimeServices.GetProperty(component, "ItemMaxChar") + ");\n";
+                    this.fillwindata += "\t\t\titem" + this.variablecount + " = GUI.PasswordField(" + rectString + ", item" + this.variablecount++ + ", \"*\"[0], " + UnityRuntimeServices.GetProperty(component, "ItemMaxChar") + ");\n";
                     if (--this.winitems == 0)
                     {
                         this.fillwindata += "\t\t\tbreak;\n";
@@ -158,11 +155,11 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables = this.variables.TrimEnd(',') + "];\n";
                 if (this.winitems == 0)
                 {
-                    guiString = "\titem" + this.variablecount + "selectedIndex = GUI.SelectionGrid(" + guistring + ", item" + this.variablecount + "selectedIndex, item" + this.variablecount++ + ", " + UnityRuntimeServices.GetProperty(component, "elementsInRow") + ");\n";
+                    guiString = "\titem" + this.variablecount + "selectedIndex = GUI.SelectionGrid(" + rectString + ", item" + this.variablecount + "selectedIndex, item" + this.variablecount++ + ", " + UnityRuntimeServices.GetProperty(component, "elementsInRow") + ");\n";
                 }
                 else
                 {
-                    this.fillwindata += "\t\t\titem" + this.variablecount + "selectedIndex = GUI.SelectionGrid(" + guistring + ", item" + this.variablecount + "selectedIndex, item" + this.variablecount++ + ", " + UnityRuntimeServices.GetProperty(component, "elementsInRow") + ");\n";
+                    this.fillwindata += "\t\t\titem" + this.variablecount + "selectedIndex = GUI.SelectionGrid(" + rectString + ", item" + this.variablecount + "selectedIndex, item" + this.variablecount++ + ", " + UnityRuntimeServices.GetProperty(component, "elementsInRow") + ");\n";
                     if (--this.winitems == 0)
                     {
                         this.fillwindata += "\t\t\tbreak;\n";
@@ -174,11 +171,11 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables += "public var item" + this.variablecount + " : String = \"\";\n";
                 if (this.winitems == 0)
                 {
-                    guiString = "\titem" + this.variablecount + " = GUI.TextArea(" + guistring + ", item" + this.variablecount++ + ");\n";
+                    guiString = "\titem" + this.variablecount + " = GUI.TextArea(" + rectString + ", item" + this.variablecount++ + ");\n";
                 }
                 else
                 {
-                    this.fillwindata += "\t\t\titem" + this.variablecount + " = GUI.TextArea(" + guistring + ", item" + this.variablecount++ + ");\n";
+                    this.fillwindata += "\t\t\titem" + this.variablecount + " = GUI.TextArea(" + rectString + ", item" + this.variablecount++ + ");\n";
                     if (--this.winitems == 0)
                     {
                         this.fillwindata += "\t\t\tbreak;\n";
@@ -190,11 +187,11 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables += "public var item" + this.variablecount + " : String = \"\";\n";
                 if (this.winitems == 0)
                 {
-                    guiString = "\titem" + this.variablecount + " = GUI.TextField(" + guistring + ", item" + this.variablecount++ + ", " + UnityRuntimeServices.GetProperty(component, "ItemMaxChar") + ");\n";
+                    guiString = "\titem" + this.variablecount + " = GUI.TextField(" + rectString + ", item" + this.variablecount++ + ", " + UnityRuntimeServices.GetProperty(component, "ItemMaxChar") + ");\n";
                 }
                 else
                 {
-                    this.fillwindata += "\t\t\titem" + this.variablecount + " = GUI.TextField(" + guistring + ", item" + this.variablecount++ + ", " + UnityRuntimeServices.GetProperty(component, "ItemMaxChar") + ");\n";
+                    this.fillwindata += "\t\t\titem" + this.variablecount + " = GUI.TextField(" + rectString + ", item" + this.variablecount++ + ", " + UnityRuntimeServices.GetProperty(component, "ItemMaxChar") + ");\n";
                     if (--this.winitems == 0)
                     {
                         this.fillwindata += "\t\t\tbreak;\n";
@@ -206,11 +203,11 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables += "private var item" + this.variablecount + "value = " + UnityRuntimeServices.GetProperty(component, "value").ToString().ToLower() + ";\n" + "public var item" + this.variablecount + " : GUIContent = GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text")) + "\");\n";
                 if (this.winitems == 0)
                 {
-                    guiString = "\titem" + this.variablecount + "value = GUI.Toggle(" + guistring + ", item" + this.variablecount + "value, item" + this.variablecount++ + ");\n";
+                    guiString = "\titem" + this.variablecount + "value = GUI.Toggle(" + rectString + ", item" + this.variablecount + "value, item" + this.variablecount++ + ");\n";
                 }
                 else
                 {
-                    this.fillwindata += "\t\t\titem" + this.variablecount + "value = GUI.Toggle(" + guistring + ", item" + this.variablecount + "value, item" + this.variablecount++ + ");\n";
+                    this.fillwindata += "\t\t\titem" + this.variablecount + "value = GUI.Toggle(" + rectString + ", item" + this.variablecount + "value, item" + this.variablecount++ + ");\n";
                     if (--this.winitems == 0)
                     {
                         this.fillwindata += "\t\t\tbreak;\n";
@@ -228,11 +225,11 @@ public class CollectGuiInfo : MonoBehaviour
                 this.variables = this.variables.TrimEnd(',') + "];\n";
                 if (this.winitems == 0)
                 {
-                    guiString = "\titem" + this.variablecount + "selectedIndex = GUI.Toolbar(" + guistring + ", item" + this.variablecount + "selectedIndex, item" + this.variablecount++ + ");\n" + "\tif(GUI.changed)" + BlockOfCode;
+                    guiString = "\titem" + this.variablecount + "selectedIndex = GUI.Toolbar(" + rectString + ", item" + this.variablecount + "selectedIndex, item" + this.variablecount++ + ");\n" + "\tif(GUI.changed)" + BlockOfCode;
                 }
                 else
                 {
-                    this.fillwindata += "\t\t\titem" + this.variablecount + "selectedIndex = GUI.Toolbar(" + guistring + ", item" + this.variablecount + "selectedIndex, item" + this.variablecount++ + ");\n" + "\t\t\tif(GUI.changed)" + BlockOfCodeWin;
+                    this.fillwindata += "\t\t\titem" + this.variablecount + "selectedIndex = GUI.Toolbar(" + rectString + ", item" + this.variablecount + "selectedIndex, item" + this.variablecount++ + ");\n" + "\t\t\tif(GUI.changed)" + BlockOfCodeWin;
                     if (--this.winitems == 0)
                     {
                         this.fillwindata += "\t\t\tbreak;\n";
@@ -251,7 +248,7 @@ public class CollectGuiInfo : MonoBehaviour
                 object winID = UnityRuntimeServices.GetProperty(component, "windowId");
                 this.variables += "private var win" + winID + "Rect : Rect;\n" + "public var win" + winID + " : GUIContent = GUIContent(\"" + getTextString(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(component, "content"), "text")) + "\");\n";
                 guiString = "\twin" + winID + "Rect = GUI.Window(" + winID + ", win" + winID + "Rect, fillWindow, win" + winID + ");\n";
-                this.awakedata += "\twin" + winID + "Rect = " + guistring + ";\n";
+                this.awakedata += "\twin" + winID + "Rect = " + rectString + ";\n";
                 this.fillwindata += "\t\tcase " + winID + ":\n";
             }
             else
