@@ -9,7 +9,7 @@ public class GUI_PasswordField : GUI_Base
 	{
 		GUI.skin = GuiSkin;
 		// The string is shown masked with '*' and cut off at ItemMaxChar characters.
-		content = GUI.PasswordField(getRect(), content, "*"[0], ItemMaxChar);
+		content = GUI.PasswordField(getRect(), content, '*', ItemMaxChar);
 		
 		
 	}
