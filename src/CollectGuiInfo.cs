@@ -309,8 +309,4 @@ public class CollectGuiInfo : MonoBehaviour
     {
         return ("" + text).Replace("\\", "\\\\").Replace("\"", "\\\"");
     }
-
-    public virtual void Main()
-    {
-    }
 }

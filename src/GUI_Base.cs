@@ -64,9 +64,4 @@ public class GUI_Base : MonoBehaviour
 		}
 		return getRect;
 	}
-	
-	public virtual void Main() 
-	{
-		
-	}
 }
